@@ -39,6 +39,7 @@ public class ItemActivity
             optionConditionType = OptionConditionType.NoCondition
         };
         subjectOption.Add(exit);
+        DialogueManager.Instance.ShowNewOptionBox(subjectOption);
     }
 
     public void ReadingBook(OptionInfo info) {

@@ -1,0 +1,9 @@
+/// <summary>
+/// 讯息的颜色
+/// </summary>
+public enum MessageColor
+{
+    Red,
+    Green,
+    Yellow
+}
