@@ -1,0 +1,99 @@
+using Xunit;
+
+public class ActivityTests : Play
+{
+    [Fact]
+    public void LaundryIsDoneOnceADay()
+    {
+        Choose("洗衣服");
+        Assert.Equal(81, Player.Instance.playerPropertise.Health);
+        TalkToTheEnd();
+
+        Choose("洗衣服");
+        Assert.Equal(90, Timer.Instance.ActionPoint);
+        Assert.Contains("UI/Dialogue/MyWord/Content: 今天已经洗过衣服了。", TalkToTheEnd());
+
+        InteractiveManager.Instance.EndDay();
+        Choose("洗衣服");
+        Assert.Equal(82, Player.Instance.playerPropertise.Health);
+    }
+
+    [Fact]
+    public void FlatteryPaysOnTheThirdTimeAndIsRefusedOnTheFourth()
+    {
+        Choose("拍马屁", 5);
+        TalkToTheEnd();
+        Choose("拍马屁", 5);
+        TalkToTheEnd();
+        Assert.Equal(1000, Player.Instance.money);
+
+        Choose("拍马屁", 5);
+        Assert.Equal(1150, Player.Instance.money);
+        Assert.Contains("EventPanel(Clone)/Effect: 金钱+150", TalkToTheEnd());
+
+        Choose("拍马屁", 5);
+        Assert.Contains("没看到老子在。。。忙着吗！一边去！", TalkToTheEnd());
+        Assert.Equal(85, Timer.Instance.ActionPoint);
+    }
+
+    [Fact]
+    public void TheLibraryLendsABookToReadInHand()
+    {
+        Choose("读手上的书");
+        Assert.Equal(100, Timer.Instance.ActionPoint);
+        Assert.Contains("现在手上什么书都没拿到呢", TalkToTheEnd());
+
+        Choose("拿数学书");
+        Assert.Contains(GlobalMemery.CurrentSelectBook, new[] { "五年高考三年模拟", "几何原本", "自然哲学的数学原理" });
+        TalkToTheEnd();
+        Choose("读手上的书");
+        Assert.Contains("Managers/Timer/Progress: Reading", Screen);
+        TalkToTheEnd();
+        Assert.True(Player.Instance.playerPropertise.Wisdom > 0);
+    }
+
+    [Fact]
+    public void TrainingClassesOpenInLaterSchoolYears()
+    {
+        Choose("理科培训班", 20, 300);
+        Assert.Contains("请二年级以后再来吧", TalkToTheEnd());
+        Assert.Equal(1000, Player.Instance.money);
+        Assert.Equal(100, Timer.Instance.ActionPoint);
+
+        GameManager.Instance.CurrentSchoolYear = SchoolYear.第二学年;
+        Choose("理科培训班", 20, 300);
+        TalkToTheEnd();
+        Assert.Equal(250, Player.Instance.playerPropertise.Wisdom);
+        Assert.Equal(700, Player.Instance.money);
+    }
+
+    [Fact]
+    public void AMuscleStrainKeepsThePlayerFromTheGymForThreeDays()
+    {
+        GlobalMemery.HealthBuffDic.Add("肌肉拉伤", 3);
+        for (int day = 0; day < 3; day++)
+        {
+            Choose("使用杠铃");
+            Assert.Contains("肌肉拉伤，做不了这个了。", TalkToTheEnd());
+            InteractiveManager.Instance.EndDay();
+        }
+        Assert.False(GlobalMemery.HealthBuffDicContainKey("肌肉拉伤"));
+        Choose("使用杠铃");
+        Assert.Contains("Managers/Timer/Progress: 锻炼中", Screen);
+    }
+
+    [Fact]
+    public void TheInternetCafeTournamentWantsDiamondAndACarryPromotes()
+    {
+        Choose("网吧赛");
+        Assert.Contains("只接受钻石以上的选手报名", TalkToTheEnd());
+
+        Choose("求带");
+        TalkToTheEnd();
+        Assert.Equal(LOLRank.青铜, InteractiveManager.Instance.lolRank);
+        Choose("求带");
+        Assert.Contains("大神带你晋级了，你很开心。", TalkToTheEnd());
+        Assert.Equal(LOLRank.白银, InteractiveManager.Instance.lolRank);
+        Assert.Equal(80, InteractiveManager.Instance.RankPoint);
+    }
+}
