@@ -75,7 +75,7 @@ public static class Scene
         NewOptionBox optionBox = Make("NewOptionBox", prefabs).AddComponent<NewOptionBox>();
         RectTransform content = Make("Content", optionBox.gameObject).GetComponent<RectTransform>();
         content.sizeDelta = new Vector2(400, 300);
-        content.localPosition = new Vector3(400, 0);
+        content.localPosition = new Vector3(400, 0, 0);
         RectTransform buttonsBG = Make("ButtonsBG", content.gameObject).GetComponent<RectTransform>();
         VerticalLayoutGroup buttonsGroup = buttonsBG.gameObject.AddComponent<VerticalLayoutGroup>();
         buttonsGroup.padding.top = 10;

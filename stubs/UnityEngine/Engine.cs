@@ -493,11 +493,6 @@ namespace UnityEngine
             return maxExclusive <= min ? min : generator.Next(min, maxExclusive);
         }
 
-        /// <summary>From min to max.</summary>
-        public static float Range(float min, float max)
-        {
-            return min + (float)generator.NextDouble() * (max - min);
-        }
     }
 
     public static class Debug

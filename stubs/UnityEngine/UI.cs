@@ -20,12 +20,6 @@ namespace UnityEngine.UI
 
     public class Image : Component
     {
-        public Color color { get; set; } = Color.white;
-
-        internal override void CopyFrom(Component source)
-        {
-            color = ((Image)source).color;
-        }
     }
 
     public class Button : Component

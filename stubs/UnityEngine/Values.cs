@@ -1,7 +1,6 @@
 // Stand-in for part of the Unity engine (UnityEngine.Vector2, Vector3, Color, Rect, RectOffset,
 // Mathf): the plain values the scripts compute with.
 using System;
-using System.Globalization;
 
 namespace UnityEngine
 {
@@ -14,26 +13,6 @@ namespace UnityEngine
         {
             this.x = x;
             this.y = y;
-        }
-
-        public static Vector2 zero
-        {
-            get { return new Vector2(0f, 0f); }
-        }
-
-        public static Vector2 operator +(Vector2 a, Vector2 b)
-        {
-            return new Vector2(a.x + b.x, a.y + b.y);
-        }
-
-        public static Vector2 operator -(Vector2 a, Vector2 b)
-        {
-            return new Vector2(a.x - b.x, a.y - b.y);
-        }
-
-        public static Vector2 operator *(Vector2 a, float d)
-        {
-            return new Vector2(a.x * d, a.y * d);
         }
 
         public static implicit operator Vector3(Vector2 v)
@@ -60,12 +39,6 @@ namespace UnityEngine
             this.z = z;
         }
 
-        public Vector3(float x, float y)
-        {
-            this.x = x;
-            this.y = y;
-            z = 0f;
-        }
 
         public static Vector3 zero
         {
@@ -121,11 +94,6 @@ namespace UnityEngine
         public override int GetHashCode()
         {
             return HashCode.Combine(x, y, z);
-        }
-
-        public override string ToString()
-        {
-            return string.Format(CultureInfo.InvariantCulture, "({0:F2}, {1:F2}, {2:F2})", x, y, z);
         }
     }
 
