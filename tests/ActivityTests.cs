@@ -96,4 +96,18 @@ public class ActivityTests : Play
         Assert.Equal(LOLRank.白银, InteractiveManager.Instance.lolRank);
         Assert.Equal(80, InteractiveManager.Instance.RankPoint);
     }
+
+    [Fact]
+    public void TheTournamentPrizeGrowsWithTheRankAndTheGirlsFavour()
+    {
+        InteractiveManager.Instance.lolRank = LOLRank.钻石;
+        CharacterManager.Instance.GetCharacter("网瘾少女").relationshipAndFavorite.FavoriteDegreeIncrease(60);
+        Choose("网吧赛");
+        Assert.Contains("你进入了网吧赛四强，得到了一些奖金。", TalkToTheEnd());
+        Assert.Equal(1200, Player.Instance.money);
+
+        Choose("网吧赛");
+        Assert.Contains("今天的网吧赛已经结束了", TalkToTheEnd());
+        Assert.Equal(90, Timer.Instance.ActionPoint);
+    }
 }

@@ -37,8 +37,7 @@ public class BedroomTests : Play
         Do("Table OpenMyTable");
         Assert.Contains("Bedroom/TablePanel/Books/Content/ArrangeSubject(Clone)/Name: 高等数学", Screen);
         Assert.DoesNotContain("毕业论文", Screen);
-        Assert.Equal(3 * 40, ((RectTransform)GameObject.Find("Bedroom/TablePanel/Books/Content").transform).sizeDelta.y);
-        for (int day = 1; day <= 30; day++)
+        for (int day = 1; day <= 40; day++)
         {
             InteractiveManager.Instance.EndDay();
             Assert.Equal(day < 30, Screen.Contains("高等数学"));
@@ -87,8 +86,10 @@ public class BedroomTests : Play
         Assert.Contains("ExePanel/LOLlancher(Clone)/Title: 英雄联盟", Screen);
         Assert.Contains("游戏盒Panel/Title: 4399游戏盒", Screen);
 
-        GameManager.Instance.CurrentSchoolYear = SchoolYear.第四学年;
-        MyComputerPanel.IsSelectCourSystemActive = true;
+        for (int day = 1; day <= 30; day++)
+        {
+            InteractiveManager.Instance.EndDay();
+        }
         Do("ComputerPanel OpenXuankeSystem");
         Assert.Contains("ExePanel/XuanLunWenPanel(Clone)/Title: 毕业论文选题", Screen);
 
@@ -98,8 +99,17 @@ public class BedroomTests : Play
     }
 
     [Fact]
-    public void TheCourseEntryMarksRequiredAndElectiveCourses()
+    public void TheCourseListFitsItsEntriesAndTheCourseEntryMarksTheirType()
     {
+        Do("Table OpenMyTable");
+        RectTransform content = (RectTransform)GameObject.Find("Bedroom/TablePanel/Books/Content").transform;
+        Assert.Equal(3 * 40 + 10 + 2 * 5, content.sizeDelta.y);
+        content.parent.GetComponent<MyCourseTaskBar>().ClearItem();
+        Engine.Step();
+        Assert.Equal(10 + 10 - 5, content.sizeDelta.y);
+        Assert.Equal(0, content.childCount);
+
+
         MySelectCourse entry = new GameObject("Course").AddComponent<MySelectCourse>();
         entry.CourseName = entry.gameObject.AddComponent<Text>();
         entry.CourseType = new GameObject("Type").AddComponent<Text>();

@@ -102,6 +102,13 @@ public class DialogueTests : Play
         Assert.Contains("MessageText(Clone): 金钱不足 <#CF2D24>", Screen);
         Assert.Equal(90, Timer.Instance.ActionPoint);
         Assert.Equal(995, Player.Instance.money);
+
+        string chat = "options [{\"InfoType\":\"Character\",\"CharacterOrItemName\":\"阿宅\",\"OptionName\":\"聊天\",\"ActivityName\":\"ClosePanel\",\"PatienceSpend\":60}]";
+        Do(chat);
+        Assert.Contains("NewOption(Clone)/PatienceConsume: 耐心消耗：60", Screen);
+        Do("press 聊天", chat, "press 聊天");
+        Assert.Contains("MessageText(Clone): 耐心不足 <#CF2D24>", Screen);
+        Assert.Equal(40, CharacterManager.Instance.GetCharacter("阿宅").Patience);
     }
 
     [Fact]

@@ -119,7 +119,11 @@ public static class Scene
         interactiveManager.currentArrangeSubjects = books.AddComponent<CurrentArrangeSubjects>();
         GameObject booksContent = Make("Content", books);
         Wire(taskBar, "contentRectTra", booksContent.GetComponent<RectTransform>());
-        Wire(taskBar, "group", booksContent.AddComponent<VerticalLayoutGroup>());
+        VerticalLayoutGroup booksGroup = booksContent.AddComponent<VerticalLayoutGroup>();
+        booksGroup.padding.top = 10;
+        booksGroup.padding.bottom = 10;
+        booksGroup.spacing = 5;
+        Wire(taskBar, "group", booksGroup);
         myBooks.ArrangeSubjectPrefabs = arrangeSubject;
         myBooks.AraangeSubjects = interactiveManager.currentArrangeSubjects;
         interactiveManager.currentArrangeSubjects.myBooks = myBooks;
