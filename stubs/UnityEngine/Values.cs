@@ -39,7 +39,6 @@ namespace UnityEngine
             this.z = z;
         }
 
-
         public static Vector3 zero
         {
             get { return new Vector3(0f, 0f, 0f); }

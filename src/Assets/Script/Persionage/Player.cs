@@ -30,7 +30,7 @@ public class Player : MonoBehaviour
     public void GainMoneyAndSay(int value)
     {
         money += value;
-        MessageManager.Instance.PushMessageInStack("金钱" + (value >= 0 ? "+" : "") + value + ":" + MessageColor.Yellow);
+        PlayerPropertise.PushChange("金钱", value, MessageColor.Yellow);
     }
 
     /// <summary>

@@ -69,7 +69,14 @@ public class PlayerPropertise
     /// </summary>
     public static void PushChange(string label, float value)
     {
-        MessageColor color = value >= 0 ? MessageColor.Green : MessageColor.Red;
+        PushChange(label, value, value >= 0 ? MessageColor.Green : MessageColor.Red);
+    }
+
+    /// <summary>
+    /// 把一次变化推入讯息堆栈，用指定的颜色，如金钱的"金钱+150:Yellow"
+    /// </summary>
+    public static void PushChange(string label, float value, MessageColor color)
+    {
         MessageManager.Instance.PushMessageInStack(label + (value >= 0 ? "+" : "") + value + ":" + color);
     }
 
