@@ -37,6 +37,23 @@ public class ActivityTests : Play
     }
 
     [Fact]
+    public void TheSlackerTalksGamesThreeTimesADay()
+    {
+        for (int talk = 0; talk < 3; talk++)
+        {
+            Choose("讨论游戏", 5);
+            Assert.DoesNotContain("今天咱们不是聊过很多了嘛", TalkToTheEnd());
+        }
+        Choose("讨论游戏", 5);
+        Assert.Contains("今天咱们不是聊过很多了嘛，别烦我，我要睡觉。。。", TalkToTheEnd());
+        Assert.Equal(85, Timer.Instance.ActionPoint);
+
+        Do("Bed OpenMyTable", "BedPanel EndTheDay");
+        Choose("讨论游戏", 5);
+        Assert.DoesNotContain("今天咱们不是聊过很多了嘛", TalkToTheEnd());
+    }
+
+    [Fact]
     public void TheLibraryLendsABookToReadInHand()
     {
         Choose("读手上的书");

@@ -104,6 +104,10 @@ public class BedroomTests : Play
         Do("Table OpenMyTable");
         RectTransform content = (RectTransform)GameObject.Find("Bedroom/TablePanel/Books/Content").transform;
         Assert.Equal(3 * 40 + 10 + 2 * 5, content.sizeDelta.y);
+        content.parent.GetComponent<MyCourseTaskBar>().RemoveItem(content.GetChild(0));
+        Assert.Equal(10 + 10 + 2 * 40 + 5, content.sizeDelta.y);
+        Engine.Step();
+        Assert.Equal(2, content.childCount);
         content.parent.GetComponent<MyCourseTaskBar>().ClearItem();
         Engine.Step();
         Assert.Equal(10 + 10 - 5, content.sizeDelta.y);

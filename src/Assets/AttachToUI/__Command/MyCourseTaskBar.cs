@@ -22,6 +22,7 @@ public class MyCourseTaskBar : MonoBehaviour
         t.localScale = Vector3.one;
         t.localPosition = Vector3.zero;
         items.Add(t);
+        itemHeight = t.GetComponent<RectTransform>().sizeDelta.y;
         AjustHeight();
 
     }

@@ -24,7 +24,13 @@ public static class GlobalMemery
 
     public static int TalkWithXuezha;
     public static int TalkWithXueba;
-    public static int 学渣讨论游戏次数;
+    /// <summary>
+    /// 今天和学渣讨论游戏的次数
+    /// </summary>
+    public static int 学渣讨论游戏次数
+    {
+        get { return OneDayMemeryStr.FindAll(memery => memery == "与学渣讨论游戏").Count; }
+    }
     public static int 小孩对话次数;
     public static int 小孩单日对话;
     public static int 大叔对话次数;
@@ -66,7 +72,6 @@ public static class GlobalMemery
     {
         OneDayMemeryStr.Clear();
         OneDayCount.Clear();
-        学渣讨论游戏次数 = 0;
         小孩单日对话 = 0;
         大叔单日对话 = 0;
         苏珊单日对话 = 0;
