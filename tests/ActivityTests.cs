@@ -54,6 +54,28 @@ public class ActivityTests : Play
     }
 
     [Fact]
+    public void TheSlackerAndTheTopStudentPayOnceForTenTalks()
+    {
+        GlobalMemery.TalkWithXuezha = 9;
+        Player.Instance.playerPropertise.Happiness = 50;
+        Choose("劝说", 5);
+        TalkToTheEnd();
+        Choose("劝说", 5);
+        Assert.Contains("学渣在你的劝说下，似乎终于懂得了学习才能改变命运。", TalkToTheEnd());
+        Choose("劝说", 5);
+        Assert.Contains("不用再劝我了，我知道要好好学习了。", TalkToTheEnd());
+        Assert.Equal(75, Player.Instance.playerPropertise.Happiness);
+        Assert.Equal(90, Timer.Instance.ActionPoint);
+
+        GlobalMemery.TalkWithXueba = 10;
+        Choose("膜拜", 5);
+        TalkToTheEnd();
+        Choose("膜拜", 5);
+        Assert.Contains("与其来膜拜我，还不如多找找自己喜欢的事情，去把它做到最好。", TalkToTheEnd());
+        Assert.Equal(15, Player.Instance.playerPropertise.WisdomGainEveryday);
+    }
+
+    [Fact]
     public void TheLibraryLendsABookToReadInHand()
     {
         Choose("读手上的书");

@@ -85,6 +85,8 @@ public class BedroomTests : Play
         Do("ComputerPanel OpenLOL", "ComputerPanel Open4399Panel");
         Assert.Contains("ExePanel/LOLlancher(Clone)/Title: 英雄联盟", Screen);
         Assert.Contains("游戏盒Panel/Title: 4399游戏盒", Screen);
+        GameObject.Find("ComputerPanel").SendMessage("OpenZcode");
+        Assert.Equal(Vector3.zero, GameObject.Find("Bedroom/ComputerPanel/Desktop/ExePanel/ZCodeEve(Clone)").transform.localScale);
 
         for (int day = 1; day <= 30; day++)
         {

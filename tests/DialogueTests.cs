@@ -65,10 +65,14 @@ public class DialogueTests : Play
     {
         Player.Instance.playerPropertise.Charm = 5;
         CharacterManager.Instance.GetCharacter("阿宅").relationshipAndFavorite.FavoriteDegreeIncrease(30);
+        Do("options [{\"OptionName\":\"音乐会\",\"optionConditionType\":\"SpecialEvent\",\"EventName\":\"音乐会\"}]");
+        Assert.Equal(Vector3.zero, GameObject.Find("UI/Dialogue/NewOptionBox(Clone)/Content").transform.localPosition);
+        DialogueManager.Instance.CloseDialogue();
         Do("options [{\"OptionName\":\"无条件\"},"
             + "{\"OptionName\":\"魅力够\",\"optionConditionType\":\"OnePropertise\",\"PropertiseOne\":\"Charm\",\"propertiseOneMinValue\":4},"
             + "{\"OptionName\":\"魅力不够\",\"optionConditionType\":\"OnePropertise\",\"PropertiseOne\":\"Charm\",\"propertiseOneMinValue\":5},"
             + "{\"OptionName\":\"是朋友\",\"CharacterOrItemName\":\"阿宅\",\"optionConditionType\":\"TwoPropertise\",\"PropertiseOne\":\"CharacterRelationship\",\"propertiseOneMinValue\":20},"
+            + "{\"OptionName\":\"是朋友但魅力不够\",\"CharacterOrItemName\":\"阿宅\",\"optionConditionType\":\"TwoPropertise\",\"PropertiseOne\":\"CharacterRelationship\",\"propertiseOneMinValue\":20,\"PropertiseTwo\":\"Charm\",\"propertiseTwoMinValue\":5},"
             + "{\"OptionName\":\"是好朋友\",\"CharacterOrItemName\":\"阿宅\",\"optionConditionType\":\"OnePropertise\",\"PropertiseOne\":\"CharacterRelationship\",\"propertiseOneMinValue\":40},"
             + "{\"OptionName\":\"读书会\",\"optionConditionType\":\"SpecialEvent\",\"EventName\":\"读书会\"},"
             + "{\"OptionName\":\"音乐会\",\"optionConditionType\":\"SpecialEvent\",\"EventName\":\"音乐会\"}]");

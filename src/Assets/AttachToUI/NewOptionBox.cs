@@ -37,7 +37,7 @@ public class NewOptionBox : MonoBehaviour
 
         //由此就搞定了每个回答的按钮的展示了
 
-        float height = newOptionList[0].GetComponent<RectTransform>().sizeDelta.y;
+        float height = newOptionList.Count > 0 ? newOptionList[0].GetComponent<RectTransform>().sizeDelta.y : 0;
         float startheigh = ButtonsBG.GetComponent<VerticalLayoutGroup>().padding.top;
         float spaceheigh = ButtonsBG.GetComponent<VerticalLayoutGroup>().spacing;
         float Finalheight = height * newOptionList.Count + spaceheigh * (newOptionList.Count - 1) + 2 * startheigh;
@@ -76,7 +76,7 @@ public class NewOptionBox : MonoBehaviour
                 }
                 return false;
             case OptionConditionType.TwoPropertise:
-                if (CheckPropertiy(info, info.PropertiseOne, info.propertiseOneMinValue) == true)
+                if (CheckPropertiy(info, info.PropertiseOne, info.propertiseOneMinValue) == true && CheckPropertiy(info, info.PropertiseTwo, info.propertiseTwoMinValue) == true)
                 {
                     return true;
                 }

@@ -18,6 +18,8 @@ public class OptionInfo
     public OptionConditionType optionConditionType;
     public PlayerPropertiseName PropertiseOne;
     public int propertiseOneMinValue;
+    public PlayerPropertiseName PropertiseTwo;
+    public int propertiseTwoMinValue;
     public string EventName;
 }
 

@@ -110,6 +110,7 @@ public class ItemActivity
             Player.Instance.playerPropertise.HappinessRecover(25);
             DialogueManager.Instance.SayWordAndEventOccur("学渣", "嗯。。。你来和我说了那么多次，我好像有点懂了，确实还是应该好好学习。",
                 "学渣在你的劝说下，似乎终于懂得了学习才能改变命运。");
+            GlobalMemery.TalkWithXuezha++;
         }
         else {
             Player.Instance.GainMoney(info.MoneySpend);
@@ -162,6 +163,7 @@ public class ItemActivity
             Player.Instance.playerPropertise.WisdomGainEverydayIncreasAndTalk(15);
             DialogueManager.Instance.SayWordAndEventOccur("学霸", "你来找我那么多次，你也应该懂了吧。我就算被你们称为学霸，其实我也只是一个喜欢看书的普通人。",
                 "你通过和学霸的沟通，逐渐明白了兴趣才是最好的老师。");
+            GlobalMemery.TalkWithXueba++;
         }
         else {
             Player.Instance.GainMoney(info.MoneySpend);

@@ -116,8 +116,8 @@ public class MyComputerPanel : MonoBehaviour
     public void OpenZcode()
     {
         SoundManager.Instance.PlayGameClickSound();
-        Instantiate(ZCodeEve, ExePanel);
-        StartCoroutine(ZCodeEve.GetComponent<UIAnimation>().ScaleIn(0.2f));
+        GameObject zcode = Instantiate(ZCodeEve, ExePanel);
+        StartCoroutine(zcode.GetComponent<UIAnimation>().ScaleIn(0.2f));
     }
 
     public void OpenLibrarySystem()
