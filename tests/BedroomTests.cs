@@ -105,7 +105,7 @@ public class BedroomTests : Play
     {
         Do("Table OpenMyTable");
         RectTransform content = (RectTransform)GameObject.Find("Bedroom/TablePanel/Books/Content").transform;
-        Assert.Equal(3 * 40 + 10 + 2 * 5, content.sizeDelta.y);
+        Assert.Equal(3 * 40 + 10 + 10 + 2 * 5, content.sizeDelta.y);
         content.parent.GetComponent<MyCourseTaskBar>().RemoveItem(content.GetChild(0));
         Assert.Equal(10 + 10 + 2 * 40 + 5, content.sizeDelta.y);
         Engine.Step();

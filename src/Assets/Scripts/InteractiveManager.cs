@@ -84,8 +84,9 @@ public class InteractiveManager : MonoBehaviour
 
     public void WinRateIncrease(int value)
     {
+        int before = WinRate;
         WinRate = Mathf.Min(WinRate + value, 100);
-        PlayerPropertise.PushChange("胜率", value);
+        PlayerPropertise.PushChange("胜率", WinRate - before);
     }
 
     public int Get篮球赛胜率
@@ -98,8 +99,9 @@ public class InteractiveManager : MonoBehaviour
 
     public void 胜率提高(int value)
     {
+        int before = 篮球赛胜率;
         篮球赛胜率 = Mathf.Min(篮球赛胜率 + value, 100);
-        PlayerPropertise.PushChange("篮球赛胜率", value);
+        PlayerPropertise.PushChange("篮球赛胜率", 篮球赛胜率 - before);
     }
 
     /// <summary>

@@ -40,14 +40,16 @@ public class Timer : MonoBehaviour
 
     public void ActionPointRecover(int value)
     {
+        int before = ActionPoint;
         ActionPoint = Mathf.Min(ActionPoint + value, MaxActionPoint);
-        PlayerPropertise.PushChange("行动力", value);
+        PlayerPropertise.PushChange("行动力", ActionPoint - before);
     }
 
     public void ActionPointLose(int value)
     {
+        int before = ActionPoint;
         ActionPoint = Mathf.Max(ActionPoint - value, 0);
-        PlayerPropertise.PushChange("行动力", -value);
+        PlayerPropertise.PushChange("行动力", ActionPoint - before);
     }
 
     /// <summary>

@@ -59,7 +59,7 @@ public class MyCourseTaskBar : MonoBehaviour
             totalHeight += contentRectTra.transform.GetChild(i).GetComponent<RectTransform>().sizeDelta.y;
 
         }
-        totalHeight = totalHeight + group.padding.top + (contentRectTra.transform.childCount - 1) * group.spacing;
+        totalHeight = totalHeight + group.padding.top + group.padding.bottom + (contentRectTra.transform.childCount - 1) * group.spacing;
         contentRectTra.sizeDelta = new Vector2(contentRectTra.sizeDelta.x, totalHeight);
     }
 }

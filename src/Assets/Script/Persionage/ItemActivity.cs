@@ -1133,6 +1133,7 @@ public class ItemActivity
         }
         else {
             Player.Instance.GainMoney(info.MoneySpend);
+            Timer.Instance.ActionPointGainAndNoDisplay(info.ActionPointComsume);
             DialogueManager.Instance.SayNobodyWordAndShowGain("服务员", "这位同学，你今天似乎已经吃过了呢。本餐厅不容忍浪费食物哦。");
         }
     }
@@ -1148,6 +1149,7 @@ public class ItemActivity
         }
         else {
             Player.Instance.GainMoney(info.MoneySpend);
+            Timer.Instance.ActionPointGainAndNoDisplay(info.ActionPointComsume);
             DialogueManager.Instance.SayNobodyWordAndShowGain("服务员", "这位同学，你今天似乎已经吃过了呢。本餐厅不容忍浪费食物哦。");
         }
     }
@@ -1272,7 +1274,7 @@ public class ItemActivity
             Timer.Instance.ActionPointComsumeLong(
                 new Action(() => {
                     Player.Instance.playerPropertise.GainMenmeryAndTalk((int)(Player.Instance.playerPropertise.GetMenmery*0.1f));
-                    Player.Instance.playerPropertise.GainImaginaryAndTalk((int)(Player.Instance.playerPropertise.GetMenmery * 0.1f));
+                    Player.Instance.playerPropertise.GainImaginaryAndTalk((int)(Player.Instance.playerPropertise.GetImaginary * 0.1f));
                     Player.Instance.playerPropertise.GainWisdomAndTalk((int)(Player.Instance.playerPropertise.GetWisdom * 0.1f));
                     DialogueManager.Instance.SayWordAndEventOccur("这些培训老师都是专业的啊，各个学科都很拿手。", "你参加完考研培训班，得到了全方面发展。");
                 })
@@ -2285,7 +2287,7 @@ public class ItemActivity
                     new Action(() => {
                         if (UnityEngine.Random.value > 0.8f) {
                             Player.Instance.playerPropertise.GainMenmeryAndTalk((int)(Player.Instance.playerPropertise.GetMenmery * 0.2f));
-                            Player.Instance.playerPropertise.GainImaginaryAndTalk((int)(Player.Instance.playerPropertise.GetMenmery * 0.2f));
+                            Player.Instance.playerPropertise.GainImaginaryAndTalk((int)(Player.Instance.playerPropertise.GetImaginary * 0.2f));
                             Player.Instance.playerPropertise.GainWisdomAndTalk((int)(Player.Instance.playerPropertise.GetWisdom * 0.2f));
                             DialogueManager.Instance.SayWordAndEventOccur("感觉今天顿悟了许多，培训贵不是没有道理的啊。", "你参加完考研培训班后得到了顿悟，全属性提高百分之二十。");
                         }
@@ -2650,7 +2652,7 @@ public class ItemActivity
                     new Action(() => {
                         if (UnityEngine.Random.value > 0.8f) {
                             Player.Instance.playerPropertise.GainMenmeryAndTalk((int)(Player.Instance.playerPropertise.GetMenmery * 0.1f));
-                            Player.Instance.playerPropertise.GainImaginaryAndTalk((int)(Player.Instance.playerPropertise.GetMenmery * 0.1f));
+                            Player.Instance.playerPropertise.GainImaginaryAndTalk((int)(Player.Instance.playerPropertise.GetImaginary * 0.1f));
                             Player.Instance.playerPropertise.GainWisdomAndTalk((int)(Player.Instance.playerPropertise.GetWisdom * 0.1f));
                             DialogueManager.Instance.SayWordAndEventOccur("我感觉这个培训老师讲的比教授都好。。。真的学到了很多。。", "你参加完考研培训班后得到了顿悟，全属性提高百分之二十。");
                         }

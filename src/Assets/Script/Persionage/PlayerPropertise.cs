@@ -40,6 +40,14 @@ public class PlayerPropertise
         }
     }
 
+    public int GetImaginary
+    {
+        get
+        {
+            return Imaginary;
+        }
+    }
+
     public int GetCharm
     {
         get
@@ -82,20 +90,23 @@ public class PlayerPropertise
 
     public void HealthRecover(float value)
     {
+        float before = Health;
         Health = Mathf.Clamp(Health + value, 0, 100);
-        PushChange("健康", value);
+        PushChange("健康", Health - before);
     }
 
     public void HealthLose(float value)
     {
+        float before = Health;
         Health = Mathf.Clamp(Health - value, 0, 100);
-        PushChange("健康", -value);
+        PushChange("健康", Health - before);
     }
 
     public void HappinessRecover(float value)
     {
+        float before = Happiness;
         Happiness = Mathf.Clamp(Happiness + value, 0, 100);
-        PushChange("心情", value);
+        PushChange("心情", Happiness - before);
     }
 
     /// <summary>
@@ -103,8 +114,9 @@ public class PlayerPropertise
     /// </summary>
     public void HappinessLoseInfix(float value)
     {
+        float before = Happiness;
         Happiness = Mathf.Clamp(Happiness - value, 0, 100);
-        PushChange("心情", -value);
+        PushChange("心情", Happiness - before);
     }
 
     /// <summary>
