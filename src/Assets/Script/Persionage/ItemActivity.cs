@@ -1231,7 +1231,7 @@ public class ItemActivity
     }
 
     public void 理科培训班(OptionInfo info) {
-        if ((int)GameManager.Instance.CurrentSchoolYear < 2) {
+        if (GameManager.Instance.CurrentSchoolYear < SchoolYear.第二学年) {
             Player.Instance.GainMoney(info.MoneySpend);
             Debug.Log("info.ActionPointComsume" + info.ActionPointComsume);
             Timer.Instance.ActionPointGainAndNoDisplay(info.ActionPointComsume);
@@ -1248,7 +1248,7 @@ public class ItemActivity
     }
 
     public void 文科培训班(OptionInfo info) {
-        if ((int)GameManager.Instance.CurrentSchoolYear < 2) {
+        if (GameManager.Instance.CurrentSchoolYear < SchoolYear.第二学年) {
             Player.Instance.GainMoney(info.MoneySpend);
             Debug.Log("info.ActionPointComsume" + info.ActionPointComsume);
             Timer.Instance.ActionPointGainAndNoDisplay(info.ActionPointComsume);
@@ -1265,7 +1265,7 @@ public class ItemActivity
     }
 
     public void 考研培训班(OptionInfo info) {
-        if((int)GameManager.Instance.CurrentSchoolYear < 3) {
+        if(GameManager.Instance.CurrentSchoolYear < SchoolYear.第三学年) {
             Player.Instance.GainMoney(info.MoneySpend);
             Timer.Instance.ActionPointGainAndNoDisplay(info.ActionPointComsume);
             DialogueManager.Instance.SayNobodyWordAndShowGain("培训助理", "对不起，我们培训班针对备战考研的同学，只对三年级以后的同学开放呢。");
@@ -2277,7 +2277,7 @@ public class ItemActivity
     public void 小胡考研培训班(OptionInfo info)
     {
         if (GlobalMemery.考研培训次数 < 3) {
-            if ((int)GameManager.Instance.CurrentSchoolYear < 3) {
+            if (GameManager.Instance.CurrentSchoolYear < SchoolYear.第三学年) {
                 Player.Instance.GainMoney(info.MoneySpend);
                 Timer.Instance.ActionPointGainAndNoDisplay(info.ActionPointComsume);
                 DialogueManager.Instance.SayNobodyWordAndShowGain("培训助理", "对不起，我们培训班针对备战考研的同学，只对三年级以后的同学开放呢。");
@@ -2642,7 +2642,7 @@ public class ItemActivity
     public void 菲菲考研培训班(OptionInfo info)
     {
         if (GlobalMemery.考研培训次数 < 2) {
-            if ((int)GameManager.Instance.CurrentSchoolYear < 3) {
+            if (GameManager.Instance.CurrentSchoolYear < SchoolYear.第三学年) {
                 Player.Instance.GainMoney(info.MoneySpend);
                 Timer.Instance.ActionPointGainAndNoDisplay(info.ActionPointComsume);
                 DialogueManager.Instance.SayNobodyWordAndShowGain("培训助理", "对不起，我们培训班针对备战考研的同学，只对三年级以后的同学开放呢。");
