@@ -29,7 +29,6 @@ public class MyCourseTaskBar : MonoBehaviour
 
     public void RemoveItem(Transform t)
     {
-        int index = items.IndexOf(t);
         items.Remove(t);
         Destroy(t.gameObject);
         contentRectTra.sizeDelta = new Vector2(contentRectTra.sizeDelta.x,
